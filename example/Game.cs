@@ -12,7 +12,7 @@ public class Game
 {
     public int scene;
     public List<MonoBehaviour> scripts = new List<MonoBehaviour>();
-    public NewBehaviourScript player;
+    public move player;
     public stickrotate stick;
     public Text time;
     public Text youwon;
@@ -82,7 +82,7 @@ public class Game
         }
         else
         {
-            player = new NewBehaviourScript();
+            player = new move();
             stick = new stickrotate();
             var level = new score();
             time = new Text();

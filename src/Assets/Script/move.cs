@@ -1,5 +1,5 @@
 using UnityEngine;
-public class NewBehaviourScript : MonoBehaviour
+public class move : MonoBehaviour
 {
     [SerializeField]float movespeed = 5f;
   
