@@ -79,5 +79,10 @@ public class LevelTests
         Assert.Equal(0, Time.timeScale);
         Assert.Equal("你成功了! 你只用了" + game.time.text.Substring(3) + "秒", game.youwon.text);
         Assert.True(game.replaybutton.activeSelf && game.menubutton.activeSelf && game.HidenScene.activeSelf);
+        var x = game.player.transform.position.x;
+        var clock = game.time.text;
+        game.Run("frames 60 D");
+        Assert.Equal(x, game.player.transform.position.x);
+        Assert.Equal(clock, game.time.text);
     }
 }

@@ -32,7 +32,7 @@ public class score : MonoBehaviour
             youwon.text = "";
             menubutton.SetActive(true);
         }
-        else
+        else if (toutch == false)
         {
             Time.timeScale = 1;
             toutch = false;
