@@ -65,6 +65,7 @@ public class LevelTests
         Assert.Equal("", game.youwon.text);
         game.Run("frames 1");
         Assert.Equal(1, Time.timeScale);
+        Assert.False(game.replaybutton.activeSelf || game.menubutton.activeSelf);
     }
 
     [Fact]

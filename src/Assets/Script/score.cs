@@ -35,6 +35,8 @@ public class score : MonoBehaviour
         else if (toutch == false)
         {
             Time.timeScale = 1;
+            replaybutton.SetActive(false);
+            menubutton.SetActive(false);
             toutch = false;
         }
     }
