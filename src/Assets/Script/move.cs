@@ -2,7 +2,7 @@ using UnityEngine;
 public class move : MonoBehaviour
 {
     [SerializeField]float movespeed = 5f;
-  
+
     void Update()
     {
         if (Input.GetKey(KeyCode.A))

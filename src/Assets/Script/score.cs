@@ -290,7 +290,7 @@ public class score : MonoBehaviour
     }
     private void OnCollisionEnter2D(Collision2D other)
     {
-         if (other.gameObject.tag == "Finish")
+        if (other.gameObject.tag == "Finish")
         {
             Time.timeScale = 0;
             toutch = true;
@@ -304,7 +304,7 @@ public class score : MonoBehaviour
     public void action()
     {
         SceneManager.LoadScene(1);
-        toutch = false;       
+        toutch = false;
     }
     public void menu()
     {
